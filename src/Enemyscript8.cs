@@ -1,0 +1,111 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Guarantees the AudioSource that Start fetches, so src is never null.
+/// </summary>
+[RequireComponent(typeof(AudioSource))]
+public class Enemyscript8 : MonoBehaviour {
+	public float distance7;
+	public Transform enemy7;
+	public Rigidbody bullet7;
+	public Transform bulletpostion7;
+	public Rigidbody bulClone7;
+	public static float width_health27 = 210.0f ;
+	public Texture2D healthenemy17;
+	public AudioClip impact7;
+	public ParticleEmitter blood7;
+	private AudioSource src;
+	public UnityEngine.UI.Slider healthBarSlider;
+	public static bool enemy7_health;
+	public ParticleEmitter blooddrops7;
+	private float timer;
+	private int bultime;
+	/// <summary>
+	/// Static, so all instances share it. Start resets it on each scene load.
+	/// </summary>
+	public static bool killed;
+
+	// Use this for initialization
+	void Start () {
+		healthBarSlider.gameObject.SetActive (false);
+		src= GetComponent<AudioSource>();
+		src.clip = impact7;
+
+		timer = 0.0f;
+		enemy7_health = false;
+		bultime=0;
+		killed=false;
+		
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+		// The timer keeps counting out of range, so the first shot comes as soon as the target is
+		// within 40.
+		timer+=Time.deltaTime;
+		
+		int a = 150;
+		
+		distance7 = Vector3.Distance (enemy7.position,transform.position);
+		if (Fire.enemy8_triger == 0 && !killed) {
+			blood7.emit=false;
+			blooddrops7.emit=false;
+			// Between 40 and 50 the enemy only turns. At exactly 40 or 50 neither band applies.
+			if (distance7 < 50 && distance7 > 40) {
+				transform.LookAt (enemy7);
+			}
+			if (distance7 < 40 && distance7 > 2) {
+				transform.LookAt (enemy7);
+				
+				
+				GetComponent<Animation> ().Play ("Fire_standing");
+				// At most one bullet per second, at 150 units per second along the enemy's facing.
+				if (timer > 1) {
+					src.enabled = true;
+					src.Play ();
+					bulClone7 = Instantiate (bullet7, 
+					                         bulletpostion7.position, 
+					                         bulletpostion7.rotation) as 
+						Rigidbody;
+					bulClone7.velocity = transform.TransformDirection (Vector3.forward * a);
+					
+					timer=0;
+				}
+				
+			}
+		}
+		if (enemy7_health == true) {
+			healthBarSlider.gameObject.SetActive (true);
+			
+		} else if(enemy7_health==false) {
+			healthBarSlider.gameObject.SetActive (false);
+		}
+		// Each value of 1 counts as one hit and is set back to 0 so it is not counted twice.
+		if(Fire.enemy8_triger==1 && killed==false){
+			bultime+=Fire.enemy8_triger;
+			
+			Debug.Log (bultime.ToString());
+			Fire.enemy8_triger=0;
+			// Each hit removes a third of the slider, in step with the three-hit death below.
+			healthBarSlider.value-=(1f/3f);
+			blooddrops7.emit = enabled;
+			blood7.emit = enabled;
+		}
+		if(bultime==3){
+			blooddrops7.emit = enabled;
+			blood7.emit = enabled;
+			GetComponent<Animation> ().Play ("Die_knocked_backward");
+			bultime=0;
+			killed=true;
+			// 2 matches neither 0 nor 1, so firing and hit counting both stop after death.
+			Fire.enemy8_triger=2;
+			this.gameObject.tag="Dead";
+			blooddrops7.emit=false;
+			blood7.emit=false;
+			
+		}
+	}
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+
+public class radarCheck : MonoBehaviour {
+	public Texture blip;
+	public Texture blip2;
+	 
+	Texture radarBG;
+	public Transform centerObject;
+	public float mapScale = 0.30f;
+	public Vector2 mapCenter = new Vector2(50.0f, 50.0f);
+	public string tagFilter = "Enemy1";
+	public float maxDist = 150.0f;
+	
+	void OnGUI() 
+	{
+		GUI.DrawTexture(new Rect(mapCenter.x-26, mapCenter.y-24, 150, 150), radarBG);
+		DrawBlipsFor(tagFilter);
+	}
+	
+	void DrawBlipsFor(string tagName) 
+	{ 
+		// Only "Enemy1" objects are drawn, so enemies retagged "Dead" disappear from the radar.
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Enemy1");
+		foreach (GameObject go in gos) 
+		{ 
+			drawBlip(go, blip); 
+		} 
+	}
+	
+	void drawBlip(GameObject go, Texture aTexture) 
+	{
+		Vector3 stdPos = centerObject.position;
+		Vector3 targetPos = go.transform.position;
+		float dist = Vector3.Distance(stdPos, targetPos);
+		float changeX = stdPos.x - targetPos.x;
+		float changeZ = stdPos.z - targetPos.z;
+		// Bearing from the player to the target in the XZ plane, minus the player's yaw, so the
+		// radar turns with the player. With a target 10 units ahead and yaw 0, the angle is -90,
+		// giving newX 0 and newY -3, which draws the blip above the centre.
+		float dot = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
+		float newX = dist * Mathf.Cos(dot * Mathf.Deg2Rad);
+		float newY = dist * Mathf.Sin(dot * Mathf.Deg2Rad);
+		
+		newX *= mapScale;
+		newY *= mapScale; 
+		
+		// Targets beyond maxDist are skipped. At 150 units with mapScale 0.3, the blip sits 45
+		// pixels from mapCenter.
+		if (dist <= maxDist)
+		{GUI.DrawTexture(new Rect(mapCenter.x + newX, mapCenter.y + newY, 10, 10), aTexture);} 
+	}
+
+	void DrawBlipsFor2(string tagName) 
+	{ 
+		GameObject[] gos = GameObject.FindGameObjectsWithTag("Dead");
+		foreach (GameObject go in gos) 
+		{ 
+			drawBlip2(go, blip2); 
+		} 
+	}
+	
+	void drawBlip2(GameObject go, Texture aTexture) 
+	{
+		Vector3 stdPos = centerObject.position;
+		Vector3 targetPos = go.transform.position;
+		float dist = Vector3.Distance(stdPos, targetPos);
+		float changeX = stdPos.x - targetPos.x;
+		float changeZ = stdPos.z - targetPos.z;
+		float dot = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
+		float newX = dist * Mathf.Cos(dot * Mathf.Deg2Rad);
+		float newY = dist * Mathf.Sin(dot * Mathf.Deg2Rad);
+		
+		newX *= mapScale;
+		newY *= mapScale; 
+		
+		if (dist <= maxDist)
+		{GUI.DrawTexture(new Rect(mapCenter.x + newX, mapCenter.y + newY, 10, 10), aTexture);} 
+	}
+}
