@@ -50,7 +50,6 @@ public class EnemyScriptnew_1 : MonoBehaviour
 		timer=timer+Time.deltaTime;
 		
 		int force=150;
-		enemy1_new_health=false;
 		distance7=Vector3.Distance (this.enemy7.position,this.transform.position);
 		if( Fire.enemy1_new_triger==0 && killed==false)
 		{

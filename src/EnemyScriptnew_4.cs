@@ -51,7 +51,6 @@ public class EnemyScriptnew_4 : MonoBehaviour
 		timer=timer+Time.deltaTime;
 		
 		int force=150;
-		enemy4_new_health=false;
 		distance7=Vector3.Distance (this.enemy7.position,this.transform.position);
 		if( Fire.enemy4_new_triger==0 && killed==false)
 		{

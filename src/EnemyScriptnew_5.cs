@@ -52,7 +52,6 @@ public class EnemyScriptnew_5 : MonoBehaviour
 		timer=timer+Time.deltaTime;
 		
 		int force=150;
-		enemy5_new_health=false;
 		distance7=Vector3.Distance (this.enemy7.position,this.transform.position);
 		
 		if( Fire.enemy5_new_triger==0 && killed==false)

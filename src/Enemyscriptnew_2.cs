@@ -54,8 +54,6 @@ public class Enemyscriptnew_2 : MonoBehaviour {
 		//this is important in the logic
 		
 		int speed9 =150;
-		// Cleared at the start of every frame, before the show/hide check below reads it.
-		enemy2_new_health = false;
 		distance7 = Vector3.Distance (enemy7.position, transform.position);
 		
 		

@@ -334,8 +334,8 @@ public class Fire : MonoBehaviour {
         {
             
             // Enemies are matched by exact GameObject name, so renaming one in the scene stops it
-            // from registering hits. Each branch sets one enemy's health flag true and all others
-            // false, so only the most recently hit enemy stays flagged.
+            // from registering hits. Each branch sets true the health flag of each script that reads
+            // its hit flag and all others false, so only the most recently hit enemy stays flagged.
             if (hit.collider.name == "Marine_Troop_rifle")
             {
 
@@ -495,7 +495,7 @@ public class Fire : MonoBehaviour {
                 enemytroop5.enemy3_health = false;
                 Enemy4.enemy4_health = false;
                 enemytroop6.enemy5_health = false;
-                enemyscript7.enemy6_health = true;
+                enemyscript7.enemy6_health = false;
                 Enemyscript8.enemy7_health = false;
                 enemyscript9.enemy8_health = false;
                 Enemyscript10.enemy9_health = false;
@@ -524,8 +524,8 @@ public class Fire : MonoBehaviour {
                 enemytroop5.enemy3_health = false;
                 Enemy4.enemy4_health = false;
                 enemytroop6.enemy5_health = false;
-                enemyscript7.enemy6_health = false;
-                Enemyscript8.enemy7_health = true;
+                enemyscript7.enemy6_health = true;
+                Enemyscript8.enemy7_health = false;
                 enemyscript9.enemy8_health = false;
                 Enemyscript10.enemy9_health = false;
                 Enemyscript11.enemy10_health = false;
@@ -553,6 +553,34 @@ public class Fire : MonoBehaviour {
                 Enemy4.enemy4_health = false;
                 enemytroop6.enemy5_health = false;
                 enemyscript7.enemy6_health = false;
+                Enemyscript8.enemy7_health = true;
+                enemyscript9.enemy8_health = true;
+                Enemyscript10.enemy9_health = false;
+                Enemyscript11.enemy10_health = false;
+                Enemyscript12.enemy11_health = false;
+
+
+                EnemyScriptnew_1.enemy1_new_health = false;
+                Enemyscriptnew_2.enemy2_new_health = false;
+                Enemyscriptnew_3.enemy3_new_health = false;
+                EnemyScriptnew_4.enemy4_new_health = false;
+                EnemyScriptnew_5.enemy5_new_health = false;
+
+            }
+            if (hit.collider.name == "Marine_Troop_rifle 8")
+            {
+                if (enemy9_triger == 2)
+                {
+                }
+
+                enemy9_triger = 1;
+
+                Enemy.enemy1_health = false;
+                enemy2.enemy2_health = false;
+                enemytroop5.enemy3_health = false;
+                Enemy4.enemy4_health = false;
+                enemytroop6.enemy5_health = false;
+                enemyscript7.enemy6_health = false;
                 Enemyscript8.enemy7_health = false;
                 enemyscript9.enemy8_health = false;
                 Enemyscript10.enemy9_health = true;
@@ -567,37 +595,6 @@ public class Fire : MonoBehaviour {
                 EnemyScriptnew_5.enemy5_new_health = false;
 
             }
-            // Sets the same flag set as the "Marine_Troop_gun" branch (enemy5_health true), while
-            // recording the hit in enemy9_triger.
-            if (hit.collider.name == "Marine_Troop_rifle 8")
-            {
-                if (enemy9_triger == 2)
-                {
-                }
-
-                enemy9_triger = 1;
-
-                Enemy.enemy1_health = false;
-                enemy2.enemy2_health = false;
-                enemytroop5.enemy3_health = false;
-                Enemy4.enemy4_health = false;
-                enemytroop6.enemy5_health = true;
-                enemyscript7.enemy6_health = false;
-                Enemyscript8.enemy7_health = false;
-                enemyscript9.enemy8_health = false;
-                Enemyscript10.enemy9_health = false;
-                Enemyscript11.enemy10_health = false;
-                Enemyscript12.enemy11_health = false;
-
-
-                EnemyScriptnew_1.enemy1_new_health = false;
-                Enemyscriptnew_2.enemy2_new_health = false;
-                Enemyscriptnew_3.enemy3_new_health = false;
-                EnemyScriptnew_4.enemy4_new_health = false;
-                EnemyScriptnew_5.enemy5_new_health = false;
-
-            }
-            // Sets enemy5_health true like the branch above, recording the hit in enemy10_triger.
             if (hit.collider.name == "Marine_Troop_rifle 6")
             {
 
@@ -611,12 +608,12 @@ public class Fire : MonoBehaviour {
                 enemy2.enemy2_health = false;
                 enemytroop5.enemy3_health = false;
                 Enemy4.enemy4_health = false;
-                enemytroop6.enemy5_health = true;
+                enemytroop6.enemy5_health = false;
                 enemyscript7.enemy6_health = false;
                 Enemyscript8.enemy7_health = false;
                 enemyscript9.enemy8_health = false;
                 Enemyscript10.enemy9_health = false;
-                Enemyscript11.enemy10_health = false;
+                Enemyscript11.enemy10_health = true;
                 Enemyscript12.enemy11_health = false;
 
                 EnemyScriptnew_1.enemy1_new_health = false;
@@ -627,7 +624,6 @@ public class Fire : MonoBehaviour {
 
 
             }
-            // Sets enemy5_health true like the branch above, recording the hit in enemy11_triger.
             if (hit.collider.name == "Marine_Troop_rifle 7")
             {
 
@@ -641,13 +637,13 @@ public class Fire : MonoBehaviour {
                 enemy2.enemy2_health = false;
                 enemytroop5.enemy3_health = false;
                 Enemy4.enemy4_health = false;
-                enemytroop6.enemy5_health = true;
+                enemytroop6.enemy5_health = false;
                 enemyscript7.enemy6_health = false;
                 Enemyscript8.enemy7_health = false;
                 enemyscript9.enemy8_health = false;
                 Enemyscript10.enemy9_health = false;
                 Enemyscript11.enemy10_health = false;
-                Enemyscript12.enemy11_health = false;
+                Enemyscript12.enemy11_health = true;
 
 
                 EnemyScriptnew_1.enemy1_new_health = false;

@@ -39,7 +39,6 @@ public class enemyscript9 : MonoBehaviour
 	{ 
 		timer += Time.deltaTime;
 		int force = 150;
-		enemy8_health = false;
 		distance7 = Vector3.Distance (enemy7.position, transform.position);
 		if(Fire.enemy8_triger == 0 && killed == false)
 		{
@@ -97,7 +96,7 @@ public class enemyscript9 : MonoBehaviour
 			// The value 2 matches neither the firing test (0) nor the hit test (1), so a dead
 			// enemy stays inert.
 			Fire.enemy8_triger = 2;
-			// The radar only searches for "Enemy1", so a retagged body drops off it.
+			// The radar draws a retagged body with its second blip.
 			gameObject.tag = "Dead";
 			blooddrops7.emit = false;
 			blood7.emit = false;

@@ -4,7 +4,7 @@ public class radarCheck : MonoBehaviour {
 	public Texture blip;
 	public Texture blip2;
 	 
-	Texture radarBG;
+	public Texture radarBG;
 	public Transform centerObject;
 	public float mapScale = 0.30f;
 	public Vector2 mapCenter = new Vector2(50.0f, 50.0f);
@@ -15,11 +15,12 @@ public class radarCheck : MonoBehaviour {
 	{
 		GUI.DrawTexture(new Rect(mapCenter.x-26, mapCenter.y-24, 150, 150), radarBG);
 		DrawBlipsFor(tagFilter);
+		DrawBlipsFor2(tagFilter);
 	}
 	
 	void DrawBlipsFor(string tagName) 
 	{ 
-		// Only "Enemy1" objects are drawn, so enemies retagged "Dead" disappear from the radar.
+		// Live enemies are tagged "Enemy1"; DrawBlipsFor2 draws those retagged "Dead" with blip2.
 		GameObject[] gos = GameObject.FindGameObjectsWithTag("Enemy1");
 		foreach (GameObject go in gos) 
 		{ 
