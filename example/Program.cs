@@ -49,7 +49,7 @@ public static class Host
 			if (words.Count == 0 || Command(words))
 				return;
 		}
-		catch (Exception e) when (e is FormatException || e is ArgumentException)
+		catch (Exception e) when (e is FormatException || e is OverflowException)
 		{
 		}
 		Console.WriteLine("cannot do: " + line);
@@ -58,20 +58,25 @@ public static class Host
 	// Carries out one command; false when it is unknown or badly written.
 	static bool Command(List<string> words)
 	{
+		string missing = words.Skip(1).Take(words[0] == "aim" ? 2 : 1).FirstOrDefault(name => Named(name) == null);
 		if (words[0] == "quit")
 			Application.Quit();
 		else if (words[0] == "screen")
+		{
 			foreach (KeyValuePair<Texture, Rect> draw in GUI.draws)
 				Console.WriteLine("drawn " + draw.Key.name + " at (" + draw.Value.x + ", " + draw.Value.y + ") " + draw.Value.width + "x" + draw.Value.height);
+		}
 		else if (words[0] == "frames" && words.Count == 2)
+		{
 			for (int n = int.Parse(words[1]); n > 0 && !Application.quitting; n--)
 				Application.Frame();
+		}
 		else if (words[0] == "add" && (words.Count == 3 || words.Count == 6))
 			return Add(words);
 		else if (words.Count < 2 || !new[] { "send", "move", "aim", "show" }.Contains(words[0]))
 			return false;
-		else if (Named(words[1]) == null || words[0] == "aim" && words.Count == 3 && Named(words[2]) == null)
-			Console.WriteLine("no object " + (Named(words[1]) == null ? words[1] : words[2]));
+		else if (missing != null)
+			Console.WriteLine("no object " + missing);
 		else if (words[0] == "show" && words.Count == 2)
 			Show(Named(words[1]));
 		else if (words[0] == "send" && words.Count == 3)

@@ -6,13 +6,9 @@ using Xunit;
 
 public class EnemyTests
 {
-	static readonly string[] levelThree = { "Marine_Troop_rifle", "enemy21", "Marine_Troop_rifle 2", "Marine_Troop_rifle 1", "Marine_Troop_gun",
-		"Marine_Troop_rifle_new1", "Marine_Troop_rifle_new2", "Marine_Troop_rifle_new3", "Marine_Troop_rifle_new4", "Marine_Troop_rifle_new5",
-		"Marine_Troop_rifle 3", "Marine_Troop_rifle 5", "Marine_Troop_rifle 4", "Marine_Troop_rifle 8", "Marine_Troop_rifle 6", "Marine_Troop_rifle 7" };
-
 	public static IEnumerable<object[]> Enemies()
 	{
-		return levelThree.Select(name => new object[] { name });
+		return Play.enemies.Select(name => new object[] { name });
 	}
 
 	// The static killed flag of the enemy's script.
@@ -28,7 +24,7 @@ public class EnemyTests
 	{
 		Play.Level("mission3");
 		Play.Shoot(enemy);
-		foreach (string other in levelThree)
+		foreach (string other in Play.enemies)
 			Assert.Equal(other == enemy && enemy != "Marine_Troop_rifle 3", Play.Shown(other + ".healthBarSlider"));
 		if (enemy == "Marine_Troop_rifle 3")
 			Assert.Equal(180, Enemyscript6.width_health27);

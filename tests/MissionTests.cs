@@ -4,10 +4,6 @@ using Xunit;
 
 public class MissionTests
 {
-	static readonly string[] enemies = { "Marine_Troop_rifle", "enemy21", "Marine_Troop_rifle 2", "Marine_Troop_rifle 1", "Marine_Troop_gun",
-		"Marine_Troop_rifle_new1", "Marine_Troop_rifle_new2", "Marine_Troop_rifle_new3", "Marine_Troop_rifle_new4", "Marine_Troop_rifle_new5",
-		"Marine_Troop_rifle 3", "Marine_Troop_rifle 5", "Marine_Troop_rifle 4", "Marine_Troop_rifle 8", "Marine_Troop_rifle 6", "Marine_Troop_rifle 7" };
-
 	[Theory]
 	[InlineData("mission1", 10, "level1")]
 	[InlineData("mission2", 13, "level2")]
@@ -15,12 +11,12 @@ public class MissionTests
 	public void KillingEveryEnemyOfTheMissionWinsItAndOnlyThenSavesItsKey(string mission, int count, string key)
 	{
 		Play.Level(mission);
-		foreach (string enemy in enemies.Take(count - 1))
+		foreach (string enemy in Play.enemies.Take(count - 1))
 			Play.Shoot(enemy, 3);
 		Play.Then("frames 1");
 		Assert.False(Play.Shown("GameOver.Missionsuccessful"));
 		Assert.Equal(0, PlayerPrefs.GetInt(key));
-		string output = Play.Shoot(enemies[count - 1], 3) + Play.Then("frames 3");
+		string output = Play.Shoot(Play.enemies[count - 1], 3) + Play.Then("frames 3");
 		Assert.True(Play.Shown("GameOver.Missionsuccessful"));
 		Assert.Equal(1, PlayerPrefs.GetInt(key));
 		Assert.Equal(0, Time.timeScale);
