@@ -12,7 +12,8 @@ using UnityEngine.UI;
 
 public static class Host
 {
-	static readonly string[] enemyNames = { "Marine_Troop_rifle", "enemy21", "Marine_Troop_rifle 2", "Marine_Troop_rifle 1", "Marine_Troop_gun",
+	// The enemies of level-3 in the order the levels add them: ten in level1, three more in level2.
+	public static readonly string[] enemyNames = { "Marine_Troop_rifle", "enemy21", "Marine_Troop_rifle 2", "Marine_Troop_rifle 1", "Marine_Troop_gun",
 		"Marine_Troop_rifle_new1", "Marine_Troop_rifle_new2", "Marine_Troop_rifle_new3", "Marine_Troop_rifle_new4", "Marine_Troop_rifle_new5",
 		"Marine_Troop_rifle 3", "Marine_Troop_rifle 5", "Marine_Troop_rifle 4", "Marine_Troop_rifle 8", "Marine_Troop_rifle 6", "Marine_Troop_rifle 7" };
 	static readonly Type[] enemyScripts = { typeof(Enemy), typeof(enemy2), typeof(enemytroop5), typeof(Enemy4), typeof(enemytroop6),

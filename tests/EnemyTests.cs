@@ -8,7 +8,7 @@ public class EnemyTests
 {
 	public static IEnumerable<object[]> Enemies()
 	{
-		return Play.enemies.Select(name => new object[] { name });
+		return Host.enemyNames.Select(name => new object[] { name });
 	}
 
 	// The static killed flag of the enemy's script.
@@ -24,7 +24,7 @@ public class EnemyTests
 	{
 		Play.Level("mission3");
 		Play.Shoot(enemy);
-		foreach (string other in Play.enemies)
+		foreach (string other in Host.enemyNames)
 			Assert.Equal(other == enemy && enemy != "Marine_Troop_rifle 3", Play.Shown(other + ".healthBarSlider"));
 		if (enemy == "Marine_Troop_rifle 3")
 			Assert.Equal(180, Enemyscript6.width_health27);

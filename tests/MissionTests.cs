@@ -11,12 +11,12 @@ public class MissionTests
 	public void KillingEveryEnemyOfTheMissionWinsItAndOnlyThenSavesItsKey(string mission, int count, string key)
 	{
 		Play.Level(mission);
-		foreach (string enemy in Play.enemies.Take(count - 1))
+		foreach (string enemy in Host.enemyNames.Take(count - 1))
 			Play.Shoot(enemy, 3);
 		Play.Then("frames 1");
 		Assert.False(Play.Shown("GameOver.Missionsuccessful"));
 		Assert.Equal(0, PlayerPrefs.GetInt(key));
-		string output = Play.Shoot(Play.enemies[count - 1], 3) + Play.Then("frames 3");
+		string output = Play.Shoot(Host.enemyNames[count - 1], 3) + Play.Then("frames 3");
 		Assert.True(Play.Shown("GameOver.Missionsuccessful"));
 		Assert.Equal(1, PlayerPrefs.GetInt(key));
 		Assert.Equal(0, Time.timeScale);

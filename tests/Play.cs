@@ -12,10 +12,6 @@ using UnityEngine.UI;
 // Drives the start (the host) with typed commands, as a player does, and reads what it prints.
 public static class Play
 {
-	// The enemies of level-3 in the order the levels add them: ten in level1, three more in level2.
-	public static readonly string[] enemies = { "Marine_Troop_rifle", "enemy21", "Marine_Troop_rifle 2", "Marine_Troop_rifle 1", "Marine_Troop_gun",
-		"Marine_Troop_rifle_new1", "Marine_Troop_rifle_new2", "Marine_Troop_rifle_new3", "Marine_Troop_rifle_new4", "Marine_Troop_rifle_new5",
-		"Marine_Troop_rifle 3", "Marine_Troop_rifle 5", "Marine_Troop_rifle 4", "Marine_Troop_rifle 8", "Marine_Troop_rifle 6", "Marine_Troop_rifle 7" };
 	static Dictionary<FieldInfo, object> first;
 
 	// A fresh run: every static back to its first value (as a new process has it; a collection
