@@ -832,8 +832,6 @@ public class Fire : MonoBehaviour {
                 src2.Play();
             }
 
-            // Only the first object named "mine" that GameObject.Find returns is destroyed, which
-            // may not be the mine that was hit.
             if (hit.collider.tag == "mine")
             {
 
@@ -843,7 +841,7 @@ public class Fire : MonoBehaviour {
                 p2.Play();
                 p3.Play();
                 timer2 += Time.deltaTime;
-                Destroy(GameObject.Find("mine"));
+                Destroy(hit.collider.gameObject);
 
 
 

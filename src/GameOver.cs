@@ -30,9 +30,11 @@ public class GameOver : MonoBehaviour {
 		if (fpc.killed) {
 
 			m1.enabled=true;
-			m1.Play();
+			// Update runs on at time scale 0, so the sound starts only on the frame the picture shows.
+			if (!gameover.gameObject.activeSelf)
+				m1.Play();
 
-			// Time.timeScale is global and stays 0 until gamerestart sets it back to 1.
+			// Time.timeScale is global and stays 0 until gamerestart, gamequit or Nextmission sets it back to 1.
 			Time.timeScale = 0;
 			gameover.gameObject.SetActive (true);
 			joystick.gameObject.SetActive (false);
@@ -52,7 +54,8 @@ public class GameOver : MonoBehaviour {
 			// Missions reads this key to reveal the second mission.
 			PlayerPrefs.SetInt ("level1",1);
 			m2.enabled=true;
-			m2.Play();
+			if (!Missionsuccessful.gameObject.activeSelf)
+				m2.Play();
 
 
 			Time.timeScale = 0;
@@ -73,9 +76,11 @@ public class GameOver : MonoBehaviour {
 	}
 	public void gamequit(){
 		Application.LoadLevel ("menu");
+		Time.timeScale = 1;
 
 	}
 	public void Nextmission(){
 		Application.LoadLevel ("Missions");
+		Time.timeScale = 1;
 	}
 }

@@ -28,11 +28,12 @@ public class Gameover2 : MonoBehaviour {
 		if (fpc.killed) {
 
 			m1.enabled=true;
-			m1.Play();
+			if (!gameover.gameObject.activeSelf)
+				m1.Play();
 
 
 			// Update still runs at time scale 0, so this block repeats every frame while the
-			// player is dead.
+			// player is dead; the sound starts only on its first frame.
 			Time.timeScale = 0;
 			gameover.gameObject.SetActive (true);
 			joystick.gameObject.SetActive (false);
@@ -56,7 +57,8 @@ public class Gameover2 : MonoBehaviour {
 			// Missions reads this key to reveal the third mission.
 			PlayerPrefs.SetInt ("level2",1);
 			m2.enabled=true;
-			m2.Play();
+			if (!Missionsuccessful.gameObject.activeSelf)
+				m2.Play();
 
 			
 			Time.timeScale = 0;
@@ -81,9 +83,11 @@ public class Gameover2 : MonoBehaviour {
 	}
 	public void gamequit(){
 		Application.LoadLevel ("menu");
+		Time.timeScale = 1;
 
 	}
 	public void Nextmission(){
 		Application.LoadLevel ("Missions");
+		Time.timeScale = 1;
 	}
 }

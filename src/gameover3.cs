@@ -29,8 +29,10 @@ public class gameover3 : MonoBehaviour {
 	{
 	if (fpc.killed == true) {
 			m1.enabled = true;
-			m1.Play ();
-			// Update keeps running at timeScale 0, so this block repeats every frame after death.
+			if (!gameover.gameObject.activeSelf)
+				m1.Play ();
+			// Update keeps running at timeScale 0, so this block repeats every frame after death; the
+			// sound starts only on its first frame.
 			Time.timeScale = 0;
 			gameover.gameObject.SetActive (true);
 			joystick.gameObject.SetActive (false);
@@ -55,7 +57,8 @@ public class gameover3 : MonoBehaviour {
 			// while the condition holds.
 			PlayerPrefs.SetInt("level3",1);
 			m2.enabled = true;
-			m2.Play ();
+			if (!Missionsuccessful.gameObject.activeSelf)
+				m2.Play ();
 			Time.timeScale = 0;
 			Missionsuccessful.gameObject.SetActive (true);
 			joystick.gameObject.SetActive (false);
@@ -77,10 +80,12 @@ public class gameover3 : MonoBehaviour {
 	public void gamequit()
 	{
 		Application.LoadLevel ("menu");
+		Time.timeScale = 1;
 	}
 
 	public void Nextmission()
 	{
 		Application.LoadLevel ("Missions");
+		Time.timeScale = 1;
 	}
 }

@@ -43,6 +43,7 @@ public class pauseMenu : MonoBehaviour {
 
 	public void gamequit(){
 		Application.LoadLevel ("menu");
+		Time.timeScale = 1;
 
 	}
 	public void quitgame(){
@@ -52,6 +53,7 @@ public class pauseMenu : MonoBehaviour {
 	public void missiongame()
 	{
 		Application.LoadLevel ("Missions");
+		Time.timeScale = 1;
 	}
 	// Use this for initialization
 	void Start ()

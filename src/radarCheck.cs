@@ -20,8 +20,8 @@ public class radarCheck : MonoBehaviour {
 	
 	void DrawBlipsFor(string tagName) 
 	{ 
-		// Live enemies are tagged "Enemy1"; DrawBlipsFor2 draws those retagged "Dead" with blip2.
-		GameObject[] gos = GameObject.FindGameObjectsWithTag("Enemy1");
+		// Live enemies carry tagFilter ("Enemy1"); DrawBlipsFor2 draws those retagged "Dead" with blip2.
+		GameObject[] gos = GameObject.FindGameObjectsWithTag(tagName);
 		foreach (GameObject go in gos) 
 		{ 
 			drawBlip(go, blip); 

@@ -61,6 +61,10 @@ public class FireTests
 		Assert.NotNull(Play.Object("BenzinTank"));
 		Play.Shoot("BenzinTank");
 		Assert.Null(Play.Object("BenzinTank"));
+		Play.Then("add \"mine 2\" Collider 0 0 -10");
+		Play.Object("mine 2").tag = "mine";
+		Play.Shoot("mine 2");
+		Assert.Null(Play.Object("mine 2"));
 		Assert.NotNull(Play.Object("mine"));
 		Play.Shoot("mine");
 		Assert.Null(Play.Object("mine"));

@@ -22,8 +22,10 @@ public class MissionTests
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(Play.Shown("GameOver.joystick") || Play.Shown("GameOver.fire"));
 		Assert.Equal(1, Play.Count(output, "ad: show interstitial"));
+		Assert.True(PlaysOnce("GameOver.m2"));
 		Play.Then("send GameOver Nextmission", "frames 1");
 		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(mission == "mission1", Play.Shown("Missions.mission22"));
 	}
 
@@ -41,14 +43,27 @@ public class MissionTests
 		Assert.False(Play.Shown("GameOver.joystick") || Play.Shown("GameOver.fire"));
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(1, Play.Count(output, "ad: show interstitial"));
+		Assert.True(PlaysOnce("GameOver.m1"));
 		Assert.Equal(0, Play.Count(Play.Then("frames 100"), "Bullet Fired"));
 		int level = Application.loadedLevel;
 		Play.Then("send GameOver gamerestart", "frames 1");
 		Assert.Equal(level, Application.loadedLevel);
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(fpc.killed || Play.Shown("GameOver.gameover"));
-		Play.Then("send GameOver gamequit");
+		Play.Near("enemy21", 15);
+		Play.Then("frames 300", "send GameOver gamequit");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
+	}
+
+	// The sound is playing; once its clip has played through, frames at time scale 0 don't start it again.
+	static bool PlaysOnce(string source)
+	{
+		AudioSource sound = Play.Object(source).GetComponent<AudioSource>();
+		bool played = sound.isPlaying;
+		sound.isPlaying = false;
+		Play.Then("frames 10");
+		return played && !sound.isPlaying;
 	}
 
 	[Fact]
@@ -67,11 +82,13 @@ public class MissionTests
 		Play.Then("send PauseMenu pause", "send PauseMenu gamerestart");
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.Equal(1, Time.timeScale);
-		Play.Then("send PauseMenu missiongame");
+		Play.Then("frames 1", "send PauseMenu pause", "send PauseMenu missiongame");
 		Assert.Equal(1, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
 		Play.Level("mission1");
-		Play.Then("send PauseMenu gamequit");
+		Play.Then("send PauseMenu pause", "send PauseMenu gamequit");
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.Equal(1, Time.timeScale);
 		Play.Level("mission1");
 		Play.Then("send PauseMenu quitgame", "frames 1");
 		Assert.True(Application.quitting);
