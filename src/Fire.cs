@@ -888,8 +888,8 @@ public class Fire : MonoBehaviour {
 
             // The gun is looked up by name on every shot. It must exist and carry an Animation
             // component with a clip named "Fire".
-            GameObject shoot = GameObject.Find("playerGunAndHandsAnimated");
-            shoot.GetComponent<Animation>().Play("Fire");
+            GameObject gun = GameObject.Find("playerGunAndHandsAnimated");
+            gun.GetComponent<Animation>().Play("Fire");
             // Runs before the counters change, so the hit is handled even on the last round.
             RayShoot();
             // Kept in step with bullets. After 10 shots mag is 11, and Update shows the empty
@@ -925,10 +925,9 @@ public class Fire : MonoBehaviour {
    /// </summary>
    public void Onreload()
     {
-        // This local hides the reload button field inside this method. It refers to the animated
-        // gun object, which needs a clip named "Reload".
-        GameObject reload = GameObject.Find("playerGunAndHandsAnimated");
-        reload.GetComponent<Animation>().Play("Reload");
+        // The animated gun object needs a clip named "Reload".
+        GameObject gun = GameObject.Find("playerGunAndHandsAnimated");
+        gun.GetComponent<Animation>().Play("Reload");
         // Both counters must be reset together to keep mag equal to bullets + 1.
         mag = 1;
         bullets = 0;
