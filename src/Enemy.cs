@@ -54,7 +54,7 @@ public class Enemy : MonoBehaviour
 		// The timer keeps counting out of range, so entering range after a second fires at once.
 		timer=timer+Time.deltaTime;
 		
-		int force=150;
+		int bulletSpeed=150;
 
 		distance=Vector3.Distance (this.enemy.position,this.transform.position);
 		if(Fire.enemy1_triger==0 && killed==false)
@@ -79,7 +79,7 @@ public class Enemy : MonoBehaviour
 					
 					// The direction is this enemy's forward, not the spawn point's, at 150 units
 					// per second.
-					bulClone.velocity = transform.TransformDirection(Vector3.forward * force);
+					bulClone.velocity = transform.TransformDirection(Vector3.forward * bulletSpeed);
 					
 					timer=0;
 				}

@@ -37,7 +37,7 @@ public class Enemy4: MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		int force=150;
+		int bulletSpeed=150;
 		// The timer keeps counting out of range, so entering range after a second fires at once.
 		timer4=timer4+Time.deltaTime;
 
@@ -65,7 +65,7 @@ public class Enemy4: MonoBehaviour
 					
 					// The direction is this enemy's forward, not the spawn point's, at 150 units
 					// per second.
-					bulClone.velocity = transform.TransformDirection(Vector3.forward * force);
+					bulClone.velocity = transform.TransformDirection(Vector3.forward * bulletSpeed);
 
 					Debug.Log("Bullet Fired");
 

@@ -49,7 +49,7 @@ public class EnemyScriptnew_1 : MonoBehaviour
 		// The timer keeps counting out of range, so entering range after a second fires at once.
 		timer=timer+Time.deltaTime;
 		
-		int force=150;
+		int bulletSpeed=150;
 		distance7=Vector3.Distance (this.enemy7.position,this.transform.position);
 		if( Fire.enemy1_new_triger==0 && killed==false)
 		{
@@ -74,7 +74,7 @@ public class EnemyScriptnew_1 : MonoBehaviour
 					
 					// The direction is this enemy's forward, not the spawn point's, at 150 units
 					// per second.
-					bulClone7.velocity = transform.TransformDirection(Vector3.forward * force);
+					bulClone7.velocity = transform.TransformDirection(Vector3.forward * bulletSpeed);
 					
 					timer=0;
 				}

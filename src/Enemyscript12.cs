@@ -51,7 +51,7 @@ void Update(){
     //this shows the distance between enemy & player
     //this is important in the logic
 
-int speed9 =150;
+int bulletSpeed =150;
 // Distance to the player. The comparisons below are strict, so exactly 40, 20 or 2 matches no
 // band.
 distance7 = Vector3.Distance (enemy7.position, transform.position);
@@ -88,7 +88,7 @@ distance7 = Vector3.Distance (enemy7.position, transform.position);
 		bulClone7 = Instantiate(bullet7,bulletpostion7.position, bulletpostion7.rotation) as Rigidbody;
 			 // The bullet flies along the enemy's forward direction at 150 units per second, not
 			 // along the muzzle's rotation.
-			 bulClone7.velocity= transform.TransformDirection(Vector3.forward * speed9);
+			 bulClone7.velocity= transform.TransformDirection(Vector3.forward * bulletSpeed);
 		  
 		      	timer =0.00f;//Create the delay here
                     }

@@ -53,7 +53,7 @@ public class Enemyscriptnew_3 : MonoBehaviour {
 		//this shows the distance between enemy & player
 		//this is important in the logic
 		
-		int speed9 =150;
+		int bulletSpeed =150;
 		distance7 = Vector3.Distance (enemy7.position, transform.position);
 		
 		
@@ -87,7 +87,7 @@ public class Enemyscriptnew_3 : MonoBehaviour {
 					bulClone7 = Instantiate(bullet7,bulletpostion7.position, bulletpostion7.rotation) as Rigidbody;
 					// The bullet flies along the enemy's forward direction at 150 units per
 					// second.
-					bulClone7.velocity= transform.TransformDirection(Vector3.forward * speed9);
+					bulClone7.velocity= transform.TransformDirection(Vector3.forward * bulletSpeed);
 					
 					timer =0.00f;//Create the delay here
 				}

@@ -44,7 +44,7 @@ public class enemy2 : MonoBehaviour {
 	// Update is called once per frame
 	void  Update () 
 	{
-		int a = 150;
+		int bulletSpeed = 150;
 		timer += Time.deltaTime;
 		
 		
@@ -68,13 +68,13 @@ public class enemy2 : MonoBehaviour {
 				if (timer > 1) {
 					src.enabled = true;
 					src.Play ();
-					Rigidbody b = Instantiate (bullet2, 
+					Rigidbody bulClone = Instantiate (bullet2, 
 				                           bulletpostion2.position, 
 				                           bulletpostion2.rotation) as 
 					Rigidbody;
 					// Bullet speed is 150 units per second along the enemy's facing.
-					b.velocity = transform.TransformDirection (Vector3.forward * 
-					                                           a);
+					bulClone.velocity = transform.TransformDirection (Vector3.forward * 
+					                                           bulletSpeed);
 					Debug.Log ("Bullet Fired");
 					timer = 0;
 				}

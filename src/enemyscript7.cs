@@ -48,7 +48,7 @@ public class enemyscript7 : MonoBehaviour {
 		// within 40.
 		timer+=Time.deltaTime;
 	
-		int a = 150;
+		int bulletSpeed = 150;
 		
 		distance7 = Vector3.Distance (enemy7.position,transform.position);
 		if (Fire.enemy7_triger == 0&&killed==false) {
@@ -71,7 +71,7 @@ public class enemyscript7 : MonoBehaviour {
 					                         bulletpostion7.position, 
 					                         bulletpostion7.rotation) as 
 						Rigidbody;
-					bulClone7.velocity = transform.TransformDirection (Vector3.forward * a);
+					bulClone7.velocity = transform.TransformDirection (Vector3.forward * bulletSpeed);
 					
 					timer=0;
 				}

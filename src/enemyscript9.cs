@@ -38,7 +38,7 @@ public class enemyscript9 : MonoBehaviour
 	void Update ()
 	{ 
 		timer += Time.deltaTime;
-		int force = 150;
+		int bulletSpeed = 150;
 		distance7 = Vector3.Distance (enemy7.position, transform.position);
 		if(Fire.enemy8_triger == 0 && killed == false)
 		{
@@ -61,7 +61,7 @@ public class enemyscript9 : MonoBehaviour
 					src.enabled = true;
 					src.Play();
 					bulClone7 = Instantiate(bullet7,bulletpostion7.position,bulletpostion7.rotation) as Rigidbody;
-					bulClone7.velocity = transform.TransformDirection(Vector3.forward *force); 
+					bulClone7.velocity = transform.TransformDirection(Vector3.forward *bulletSpeed); 
 					timer = 0;
 				}
 

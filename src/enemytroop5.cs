@@ -38,7 +38,7 @@ public class enemytroop5 : MonoBehaviour
 	}
 	void Update ()
 	{
-		int force = 150;
+		int bulletSpeed = 150;
 		timer5 +=Time.deltaTime;
 		distance5 = Vector3.Distance (enemy5.position, transform.position);
 		if(Fire.enemy3_triger == 0 && killed5 == false)
@@ -65,7 +65,7 @@ public class enemytroop5 : MonoBehaviour
 					src5.Play();
 					Rigidbody bulClone5;
 					bulClone5 = Instantiate(bullet5,bulletpostion5.position,bulletpostion5.rotation) as Rigidbody;
-					bulClone5.velocity = transform.TransformDirection(Vector3.forward *force); 
+					bulClone5.velocity = transform.TransformDirection(Vector3.forward *bulletSpeed); 
 					Debug.Log ("Bullet Fired");
 					timer5 = 0;
 				}

@@ -40,7 +40,7 @@ public class enemytroop6 : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		int force = 150;
+		int bulletSpeed = 150;
 		timer6 +=Time.deltaTime;
 		distance6 = Vector3.Distance (enemy6.position, transform.position);
 		if(Fire.enemy5_triger == 0 && killed6 == false)
@@ -67,7 +67,7 @@ public class enemytroop6 : MonoBehaviour
 					src6.Play();
 					Rigidbody bulClone6;
 					bulClone6 = Instantiate(bullet6,bulletpostion6.position,bulletpostion6.rotation) as Rigidbody;
-					bulClone6.velocity = transform.TransformDirection(Vector3.forward *force); 
+					bulClone6.velocity = transform.TransformDirection(Vector3.forward *bulletSpeed); 
 					Debug.Log ("Bullet Fired");
 					timer6 = 0;
 				}
