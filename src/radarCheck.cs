@@ -30,17 +30,17 @@ public class radarCheck : MonoBehaviour {
 	
 	void drawBlip(GameObject go, Texture aTexture) 
 	{
-		Vector3 stdPos = centerObject.position;
+		Vector3 centerPos = centerObject.position;
 		Vector3 targetPos = go.transform.position;
-		float dist = Vector3.Distance(stdPos, targetPos);
-		float changeX = stdPos.x - targetPos.x;
-		float changeZ = stdPos.z - targetPos.z;
+		float dist = Vector3.Distance(centerPos, targetPos);
+		float changeX = centerPos.x - targetPos.x;
+		float changeZ = centerPos.z - targetPos.z;
 		// Bearing from the player to the target in the XZ plane, minus the player's yaw, so the
 		// radar turns with the player. With a target 10 units ahead and yaw 0, the angle is -90,
 		// giving newX 0 and newY -3, which draws the blip above the centre.
-		float dot = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
-		float newX = dist * Mathf.Cos(dot * Mathf.Deg2Rad);
-		float newY = dist * Mathf.Sin(dot * Mathf.Deg2Rad);
+		float angle = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
+		float newX = dist * Mathf.Cos(angle * Mathf.Deg2Rad);
+		float newY = dist * Mathf.Sin(angle * Mathf.Deg2Rad);
 		
 		newX *= mapScale;
 		newY *= mapScale; 
@@ -62,14 +62,14 @@ public class radarCheck : MonoBehaviour {
 	
 	void drawBlip2(GameObject go, Texture aTexture) 
 	{
-		Vector3 stdPos = centerObject.position;
+		Vector3 centerPos = centerObject.position;
 		Vector3 targetPos = go.transform.position;
-		float dist = Vector3.Distance(stdPos, targetPos);
-		float changeX = stdPos.x - targetPos.x;
-		float changeZ = stdPos.z - targetPos.z;
-		float dot = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
-		float newX = dist * Mathf.Cos(dot * Mathf.Deg2Rad);
-		float newY = dist * Mathf.Sin(dot * Mathf.Deg2Rad);
+		float dist = Vector3.Distance(centerPos, targetPos);
+		float changeX = centerPos.x - targetPos.x;
+		float changeZ = centerPos.z - targetPos.z;
+		float angle = (Mathf.Atan2(changeX, changeZ) * Mathf.Rad2Deg -270 - centerObject.eulerAngles.y);
+		float newX = dist * Mathf.Cos(angle * Mathf.Deg2Rad);
+		float newY = dist * Mathf.Sin(angle * Mathf.Deg2Rad);
 		
 		newX *= mapScale;
 		newY *= mapScale; 
